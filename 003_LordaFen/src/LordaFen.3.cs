@@ -120,9 +120,9 @@ namespace LordaFen
     };
 
     /// <summary>
-    /// Packs to 31 bytes: resourceId at 0, seq_id unaligned at 2, command, channel and direction at
-    /// 6 to 8, duration at 9, then the 4-byte trigger block at 11, the 2-byte ACP block at 15, the
-    /// 6-byte reply block at 17 and the spare at 23. resourceId is a signed 16-bit field, so a
+    /// Packs to 91 bytes: resourceId at 0, seq_id unaligned at 2, command, channel and direction at
+    /// 6 to 8, duration at 9, then the 4-byte trigger block at 11, the 18-byte ACP block at 15, the
+    /// 50-byte reply block at 33 and the spare at 83. resourceId is a signed 16-bit field, so a
     /// native value above 32767 reads back as negative.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]

@@ -71,17 +71,6 @@ namespace LordaFen
 			ADM_ACP_RX_TX = 2,	
 		};
 	
-    /// <summary>
-    /// 2 bytes. The following sTriggerData packs to 4 bytes and sReplyData to 6, with
-    /// time_remaining unaligned at offset 2.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct sAcpData
-    {
-        public byte type;
-        public byte status;
-    }
-
     // All text messages have to be null terminated
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct sTriggerData
@@ -92,13 +81,6 @@ namespace LordaFen
         public byte fan_speed;
     }
 
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct sReplyData
-    {
-        public byte error;
-        public byte state;
-        public uint time_remaining;
-    }
 
 
     public enum adminCommand_t

@@ -258,17 +258,6 @@ namespace LordaFen
         public string spare;
     }
     /// <summary>
-    /// Packs to 20+4+1 = 25 bytes; releaseDate is a raw UInt32 that nothing here converts.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct SwReleaseInfo
-    {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
-        public string releaseName;
-        public UInt32 releaseDate;
-        public byte errorType;
-    }
-    /// <summary>
     /// The 6-byte SystemParamsVersion is followed by a single error byte, 7 bytes in all.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -397,8 +386,8 @@ namespace LordaFen
         public string spare;
     }
     /// <summary>
-    /// errorType here is a signed two-byte value, unlike the one-byte error fields of SwReleaseInfo
-    /// and SysParamsInfo, so the body starts two bytes after thisMsgVer.
+    /// errorType here is a signed two-byte value, unlike the one-byte error field of
+    /// SysParamsInfo, so the body starts two bytes after thisMsgVer.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct TCPSWOnlyDispConfigMsg
