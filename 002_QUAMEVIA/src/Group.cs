@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.ComponentModel;
-using Utils;
 using MBLogger;
 using LordaFen;
 using System.Runtime.Serialization;

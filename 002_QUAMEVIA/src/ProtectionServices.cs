@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
 using System.Windows;
-using MBCommunication.VergenceCommunication;
 using LordaFen;
 using MBLogger;
 

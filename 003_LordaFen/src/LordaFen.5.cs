@@ -927,7 +927,7 @@ namespace LordaFen
         public sMsgsVer msgVer;
         public byte rqstFlag;
         public short errorType;
-        public byte oneSidedConType;
+        public sbyte oneSidedConType;
         public sTalkpathSubjIdentity rqstSide;
         public sTalkpathSubjIdentity destSide;
         public byte talkpathDescr;

@@ -2012,6 +2012,7 @@ namespace LordaFen
         {
             Daily,
             Weekly,
+            eLOG_PERIOD_1DAY = Daily,
         }
 
         /// <summary>
@@ -2021,6 +2022,7 @@ namespace LordaFen
         /// </summary>
         public enum LogKeepFilePeriodType
         {
+            eKEEPFILES_2DAYS,
             Week,
             Month,
             HalfYear,
@@ -2309,6 +2311,63 @@ namespace LordaFen
         /// </summary>
         public const int MLC_NODES_NUM_THRESHOLD_TO_SPLIT_VIEW = 32;
         #endregion
+
+        #region Talk path timers
+
+        /// <summary>
+        /// Timer types of a talk path's MBTimer, one value per timer; where the code names one timer
+        /// twice (armed under one name, handled under the other) both names hold the same value.
+        /// </summary>
+        public const uint CONNECTION_VALIDITY_CHECK_TIMER_EVENT = 1;
+        public const uint CONN_VALIDITY_CHK_TIMER_EVENT = CONNECTION_VALIDITY_CHECK_TIMER_EVENT;
+        public const uint PTT_VALIDITY_CHECK_TIMER_EVENT = 2;
+        public const uint PTT_VALIDITY_CHK_TIMER_EVENT = PTT_VALIDITY_CHECK_TIMER_EVENT;
+        public const uint CONN_CLOSE_TIMER_EVENT = 3;
+        public const uint TXMONITOR_ACTIVE_DURATION_TIMER_EVENT = 4;
+        public const uint VOICE_PASSED_DURATION_TIMER_EVENT = 5;
+        public const uint UDP_CONN_VALIDITY_CHK_TIMER_EVENT = 6;
+        public const uint TALKPATH_VALIDITY_CHECK_TIMER_EVENT = 7;
+        public const uint WAIT_FOR_TLOOP_SRC_ACK_TIMER_EVENT = 8;
+        public const uint INTERTALKPATH_RETRY_TIMER_EVENT = 9;
+        public const uint MMC_PROTOCOL_TIMER_EVENT = 10;
+        public const uint SIMULATION_RADIOTRC_TIMER_EVENT = 11;
+
+        /// <summary>
+        /// WaitAny results of a timer thread over TimerParams.timerEventArray: index 1 is the kill
+        /// event, and the action runs when the delay passes with nothing signalled; index 0 (the
+        /// timer event) restarts the countdown.
+        /// </summary>
+        public const int TERMINATE_TIMER_INDEX = 1;
+        public const int CANCEL_TIMER_INDEX = WaitHandle.WaitTimeout;
+
+        public const int VOICE_PASSED_DURATION_TIMEOUT = 60000;
+        public const int TXMONITOR_ACTIVE_DURATION_TIMEOUT = 60000;
+
+        #endregion
+
+        /// <summary>No phone line is to be connected with the talk path.</summary>
+        public const byte phoneNotConnected = 0xff;
+
+        /// <summary>Port towards which the local address used to reach a resource is chosen.</summary>
+        public const int GUSARSMODULEADDRESSPORT = 6013;
+
+        public enum LogLevelEnum { ERRORS = 0 }
+        public enum MsgLogTypes { eMLT_ERROR = 0 }
+        public enum RadioMenuItemIndex { CUMULUS_CROSS_TABLE_INDEX = 1, SETTINGS_SWSTATE_OFF, SETTINGS_SWSTATE_ON, CUMULUS_PHONE_NUM }
+        public enum switchStates { STATE_SW_OFF, STATE_SW_ON }
+        public enum WorkstationType { AmdSupplementary = 1 }
+        public enum Color { EnOffColor = 0 }
+        public enum PTTStatus { PTT_OFF = 0 }
+        /// <summary>Talk path states while its validity checks go unanswered.</summary>
+        public enum EnRsConStatus { EnRsAlLine = 10, EnRsHopeless = 11 }
+        public enum LocalErrorsIndex { UDP_CONN_NOT_ESTABLISHED = 171, GU_HAS_NO_PREVILEGES_TO_DIALOG_STRING = 172 }
+        public enum DANotificationIndex { SRC_DIALOG_COMMON_BAD = 1, SRC_DEVICE_BAD = 2 }
+        public enum ButtonLevel { BUTTON_MODERATE_LEVEL = 1, BUTTON_DELAILED_LEVEL = 2 }
+        /// <summary>Node states, the VOTING_NODE_* values.</summary>
+        public enum RadioUnitState { RADIO_UNIT_FAILED = 0, RADIO_UNIT_NO_ACTIVITY = 1, RADIO_UNIT_ACTIVE = 2, RADIO_UNIT_NOT_ENABLED = 3 }
+        /// <summary>Node types: transmit, receive or both.</summary>
+        public enum VNTypeSelector { VN_TYPE_TX = 1, VN_TYPE_RX = 2, VN_TYPE_TX_RX = 3 }
+        public enum eCP_CONNECTION_MODE { eCP_UNICAST, eCP_MULTICAST_GROUP }
 
     }//END of MBInnerConstants
 }

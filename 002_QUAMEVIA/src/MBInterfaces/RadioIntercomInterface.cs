@@ -10,7 +10,6 @@
  */
 using System;
 using System.Collections.Generic;
-using MBCommunication.UDPclient;
 using QUAMEVIA.MBExceptions;
 using QUAMEVIA.TalkPathTypes;
 using System.Threading;

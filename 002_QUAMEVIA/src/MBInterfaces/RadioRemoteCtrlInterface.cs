@@ -1,5 +1,4 @@
 using System;
-using MBCommunication.VergenceCommunication;
 using LordaFen;
 using System.Runtime.InteropServices;
 using MBLogger;
@@ -188,7 +187,7 @@ namespace QUAMEVIA.MBInterfaces
                 if (DAL.Instance.DaSettings.DAType == (ushort)SystemType.MLC8000DA)
                 {
                     msg.msgDirection.msgDirFrom = 0;
-                    msg.msgDirection.msgDirTo = (ushort)eDeviceDestinationType.MMC;
+                    msg.msgDirection.msgDirTo = (byte)eDeviceDestinationType.MMC;
                 }
                 Helper.SendMsgToRadio(voter, Helper.StructureToByteArray(msg, Marshal.SizeOf(msg)));
             }

@@ -1,14 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
-using QUAMEVIA.Configurations;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.IO;
 using System.Threading;
 using QUAMEVIA.TalkPathTypes;
-using QUAMEVIA.Streaming;
-using QUAMEVIA.ChannelHandling;
 
 using System.Net;
 using LordaFen;
@@ -166,7 +163,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                 {
                     if (talkpath.Status != (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE)
                     {
-                        talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                        talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
                         talkpath.SessionFormat = conDiscMsg.oldMsg.sessionParam.sessionFormat;
                         talkpath.FrameDuration = conDiscMsg.oldMsg.sessionParam.frameDuration;
                         talkpath.Creator = conDiscMsg.userName;
@@ -196,7 +193,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                             if (resourceForManualTalkpath.deviceType == (byte)LordaFen.MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_GROUP)
                                 talkpath.TxLed = resourceForManualTalkpath.mode;
 
-                            talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                            talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
                         }
 
                         DAL.Instance.SendTalkpathConnectionApprovedEvent(this, gResourceOperational.Id, lgcl);
@@ -219,7 +216,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                     if (talkpath.Resource.DeviceType == (byte)MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_ANALOG || talkpath.Resource.DeviceType == (byte)MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_DIGITAL)
                         RadioRemoteCtrlInterface.SendMMCProtocolChangeMsg((Radio)talkpath.Resource, (byte)MBProtocolInterface.MMCEvents.MMC_REPORT_MESSAGE, talkpath.CurrMsgSeqNum);
 
-                    talkpath.timer.SetTimer((uint)MBEnums.DaTimeoutTypes.DA_TIMEOUT_11_4_EXPECT_RADIO_STATUS, (uint)2 * 1000 * 10);
+                    talkpath.timer.SetTimer((uint)MBEnums.DaTimeoutTypes.DA_TIMEOUT_11_4_EXPECT_RADIO_STATUS, 2 * 1000 * 10);
                 }
 
                 DAL.Instance.gConnectOneToOneSuccesEvent.Set();
@@ -533,7 +530,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
             if (talkpath != null && talkpath.GetType() == typeof(TalkPathVoter))
             {
                 if (talkpath.Status != (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE)
-                    talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                    talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
 
                 ((TalkPathVoter)talkpath).MonitorBtnMode = monitorMsg.monitorState;
                 for (int i = 0; i < monitorMsg.sqmValList.radiosNum; ++i)
@@ -612,7 +609,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
             if(talkpath != null && talkpath.GetType() == typeof(TalkPathVoter))
             {
                 if (talkpath.Status != (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE)
-                    talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                    talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
 
                 ((TalkPathVoter)talkpath).TxStearingMode = forceMsg.txStearingState;
 
@@ -687,7 +684,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
             if (talkpath != null && talkpath.GetType() == typeof(TalkPathVoter))
             {
                 if (talkpath.Status != (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE)
-                    talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                    talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
 
                 int index = 0;
                 bool AnyDisabled = false;
@@ -768,7 +765,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
             if (talkpath != null && talkpath.GetType() == typeof(TalkPathVoter))
             {
                 if (talkpath.Status != (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE)
-                    talkpath.Status = (UInt16)TalkPathEnums.TP_STATUSES.ACTIVE;
+                    talkpath.Status = (byte)TalkPathEnums.TP_STATUSES.ACTIVE;
 
                 VoterNode foundResource = ((Voter)talkpath.Resource).VoterNodes.FirstOrDefault(n => n.Id == statMsg.uniqueId);
                 if(foundResource != null)

@@ -524,7 +524,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                 //Obtain the Authentication Lock
                 System.Threading.Monitor.Enter(DAL.AuthenticationLockObj, ref lockTaken);
 
-                DAL.Instance.ResetVGUAuthenticationEvents();
+                DAL.Instance.ResetVGUAuthenticationEvents(talkPath);
 
                 //Send the Authentication Request
                 MBInterfaces.LoginInterface.SendDAConnectIdentityMsg(talkPath.Resource.CardIP);

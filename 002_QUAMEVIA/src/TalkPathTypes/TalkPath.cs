@@ -21,8 +21,6 @@ using System.Threading;
 using System.Windows;
 using QUAMEVIA.MBExceptions;
 using MBLogger;
-using MBTimerNamespace;
-using QUAMEVIA.PhoneBookTypes;
 using QUAMEVIA.Presenter;
 using QUAMEVIA.MBInterfaces;
 using LordaFen;
@@ -364,7 +362,7 @@ namespace QUAMEVIA.TalkPathTypes
                 if (num.Length > 0 && itm == null)
                 {
                     MenuOptionsList.Insert(0, new RadioMenuItem(str + num,
-                        (int)LordaFen.MBInnerConstants.RadioMenuItemIndex.CUMULUS_PHONE_NUM, false));
+                        (int)LordaFen.MBInnerConstants.RadioMenuItemIndex.CUMULUS_PHONE_NUM, 0, false));
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,9 @@
+/*
+ * An indicator shown for a talk path.
+ */
+namespace QUAMEVIA.Presenter
+{
+    public class IndicatorItem
+    {
+    }
+}
