@@ -124,5 +124,121 @@ namespace Tests
                 Assert.Equal("7.05", DaPeer.Read<MMC_DA_SW_Version_Req_Msg>(DaPeer.Receive(mmc)).version);
             }
         }
+        [Fact]
+        public void J5_J6_NodeListFillsTheNodesAndMuteIsConfirmedByTheCard()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            TalkPathVoter talkPath = (TalkPathVoter)DAL.Instance.AddTalkPath(voter, false, false);
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)UDPPorts.RADIO_PORT))
+                {
+                    sMMCVoterNodeList list = new sMMCVoterNodeList();
+                    list.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_ROUTING_DATA;
+                    list.msgHeader.msgID = (byte)RadioRouting.VOTER_NODE_LIST;
+                    list.voterUID = voter.Id;
+                    list.voterNodesNum = 3;
+                    list.voterNodes = new sVoterNode[64];
+                    for (ushort i = 0; i < 3; i++)
+                        list.voterNodes[i] = new sVoterNode() { nodeId = (ushort)(201 + i), BRName = "BR " + i, nodeType = 3 };
+                    DaPeer.SendToDa(card, DaPeer.Bytes(list));
+                    DaPeer.Receive(card); // the renew request that follows the list
+                    Assert.Equal(new ushort[] { 201, 202, 203 }, voter.VoterNodes.Select(n => n.Id).ToArray());
+
+                    talkPath.SendVoterRadioMute(202, true);
+                    sVoterRadioSelectByForceMsg select = DaPeer.Read<sVoterRadioSelectByForceMsg>(DaPeer.Receive(card));
+                    Assert.Equal((byte)eRadioMsgIds.VOTER_SELECT, select.msgHeader.msgID);
+                    Assert.Equal(1, select.muteState.selectedNum);
+                    Assert.Equal(202, select.muteState.radioUniqueId[0]);
+
+                    select.reportFlag = 1;
+                    select.selectedRx.errType = new byte[64];
+                    select.selectedTx.init();
+                    DaPeer.SendToDa(card, DaPeer.Bytes(select));
+                    VoterNode muted = voter.VoterNodes.First(n => n.Id == 202);
+                    Assert.True(SpinWait.SpinUntil(() => muted.Mute, 3000));
+                    Assert.False(voter.VoterNodes.First(n => n.Id == 201).Mute);
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
+
+        [Fact]
+        public void J8_OpenProfilerOpensTheVotersStatistics()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            uint opened = 0;
+            ManualResetEvent done = new ManualResetEvent(false);
+            EventHandler<StatisticsEventArgs> handler = (s, e) => { opened = e.resourceKey; done.Set(); };
+            DAL.Instance.StatisticsEvent += handler;
+            try
+            {
+                MMCConnectOneToOneRqst open = new MMCConnectOneToOneRqst();
+                open.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_CONNECTION;
+                open.msgHeader.msgID = (byte)MMCInitatedMsgIds.MMC_OPEN_PROFILER;
+                open.rpdflId = (ushort)System.Net.IPAddress.HostToNetworkOrder((short)voter.Id);
+                using (UdpClient mmc = new UdpClient(0))
+                    DaPeer.SendToDa(mmc, DaPeer.Bytes(open));
+
+                Assert.True(DaPeer.Wait(done));
+                Assert.Equal(Helper.GetResourceKey(voter.Id, 0), opened);
+            }
+            finally
+            {
+                DAL.Instance.StatisticsEvent -= handler;
+            }
+        }
+
+        [Fact]
+        public void J10_ShutDownDisconnectsEveryTalkPathAndClosesTheSocket()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            DAL.Instance.AddTalkPath(voter, false, false);
+            using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
+            {
+                DAL.Instance.ShuttingDownApplication();
+                ConDisconOneToOneVer1Sub0 disconnect = DaPeer.Read<ConDisconOneToOneVer1Sub0>(DaPeer.Read<sMsgTransport>(DaPeer.Receive(card)).attachment);
+                Assert.Equal((byte)GroupRIMessageIds.MSG_DISCONNECT_ONE_FROM_ONE, disconnect.oldMsg.msgHeader.msgID);
+            }
+            Assert.Empty(DAL.Instance.TalkPaths);
+            Assert.Null(DAL.Instance.NetworkConnection.UDPControl.GetSocket());
+            DaPeer.Start();
+        }
+        [Fact]
+        public void J4_TheCardsIdentifyRequestGetsTheCredentialsAndAcceptingThemChangesTheProtocol()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            DAL.Instance.DaSettings.UserName = "operator";
+            DAL.Instance.DaSettings.PinPassword = "1234";
+            TalkPath talkPath = DAL.Instance.AddTalkPath(voter, false, false);
+            try
+            {
+                using (UdpClient control = DaPeer.Card((byte)UDPPorts.CONTROL_PORT))
+                using (UdpClient radio = DaPeer.Card((byte)UDPPorts.RADIO_PORT))
+                {
+                    SSRNCHeader request = new SSRNCHeader() { groupID = (byte)EMMessageGroup.USER_LOGIN_GROUP, msgID = (byte)EMUserLogin.DS_CONNECT_IDENTIFY_RQST };
+                    DaPeer.SendToDa(control, DaPeer.Bytes(request));
+                    sCtConnectIdentifyMsg identify = DaPeer.Read<sCtConnectIdentifyMsg>(DaPeer.Receive(control));
+                    Assert.Equal((byte)eVgConfigCtrl.DA_CONNECT_IDENTIFY, identify.msgHeader.msgID);
+                    Assert.Equal("operator", identify.userName);
+                    Assert.Equal("1234", identify.pinText);
+
+                    identify.msgHeader.msgID = (byte)EMUserLogin.CT_CONNECT_IDENTIFY;
+                    identify.rqstFlag = 0;
+                    identify.errType = 0;
+                    DaPeer.SendToDa(control, DaPeer.Bytes(identify));
+                    sMMCProtocolChangeMsg change = DaPeer.Read<sMMCProtocolChangeMsg>(DaPeer.Receive(radio));
+                    Assert.Equal((byte)EMRemoteCommands.MMC_PROTOCOL_CHANGE, change.header.cmd);
+                    Assert.Equal(voter.Id, change.header.userID);
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
     }
 }
