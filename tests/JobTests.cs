@@ -240,5 +240,61 @@ namespace Tests
                 DAL.Instance.RemoveTalkPath(talkPath, false);
             }
         }
+        [Fact]
+        public void J3_AnErrorReplyRemovesTheTalkPathAndShowsString49()
+        {
+            Voter voter = DaPeer.LoadVoter(12);
+            string shown = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            EventHandler<ShowStringEventArgs> handler = (s, e) => { shown = e.stringToShow; done.Set(); };
+            DAL.Instance.ShowStringEvent += handler;
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
+                {
+                    Task.Run(() => DAL.Instance.AddTalkPath(voter, true, false));
+                    ConDisconOneToOneVer1Sub0 connect = DaPeer.Read<ConDisconOneToOneVer1Sub0>(DaPeer.Read<sMsgTransport>(DaPeer.Receive(card)).attachment);
+                    connect.oldMsg.errorType = 1;
+                    connect.oldMsg.recipientUser.deviceType = (byte)MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_DIGITAL;
+                    DaPeer.SendToDa(card, DaPeer.Bytes(connect));
+
+                    Assert.True(DaPeer.Wait(done));
+                    Assert.Equal("Cannot create a direct connection to voter Voter 12.", shown);
+                    Assert.False(DAL.Instance.TalkPaths.ContainsKey(Helper.GetResourceKey(voter.Id, 0)));
+                }
+            }
+            finally
+            {
+                DAL.Instance.ShowStringEvent -= handler;
+            }
+        }
+
+        [Fact]
+        public void J9_AValidityCheckOfAnOpenTalkPathGetsItsEcho()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            TalkPath talkPath = DAL.Instance.AddTalkPath(voter, false, false);
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
+                {
+                    sTalkpathValidityCheck check = new sTalkpathValidityCheck();
+                    check.msgHeader.groupID = (byte)EMMessageGroup.INDICATION_GROUP;
+                    check.msgHeader.msgID = (byte)EMIndications.TALK_PATH_VALIDY_CHECK;
+                    check.commonInfo.rqstFlag = 1;
+                    check.commonInfo.rqstSide.uniqueId = voter.Id;
+                    check.commonInfo.destSide.uniqueId = DAL.Instance.DaSettings.WSGUResource.Id;
+                    DaPeer.SendToDa(card, DaPeer.Bytes(check));
+
+                    sTalkpathValidityCheck echo = DaPeer.Read<sTalkpathValidityCheck>(DaPeer.Receive(card));
+                    Assert.Equal(0, echo.commonInfo.rqstFlag);
+                    Assert.Equal(0, echo.commonInfo.errorType);
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
     }
 }
