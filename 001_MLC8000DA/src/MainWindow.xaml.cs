@@ -360,7 +360,7 @@ namespace MLC8000DA
                             ListCollectionView itemList = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
                             itemList.Refresh();
 
-                            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
+                            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView2.ItemsSource);
                             itemList2.Refresh();
 
                         }
@@ -974,7 +974,7 @@ namespace MLC8000DA
             ListCollectionView itemList = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
             itemList.Refresh();
 
-            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
+            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView2.ItemsSource);
             itemList2.Refresh();
         }
 
@@ -1112,7 +1112,7 @@ namespace MLC8000DA
                             ListCollectionView itemList = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
                             itemList.Refresh();
 
-                            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView1.ItemsSource);
+                            ListCollectionView itemList2 = (ListCollectionView)CollectionViewSource.GetDefaultView(VoterNodesListView2.ItemsSource);
                             itemList2.Refresh();
 
                             //Reset list scroll position
