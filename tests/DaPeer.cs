@@ -7,6 +7,7 @@ using System.Threading;
 using LordaFen;
 using MBCommunication;
 using QUAMEVIA;
+using QUAMEVIA.TalkPathTypes;
 
 namespace Tests
 {
@@ -105,6 +106,23 @@ namespace Tests
             Resource voter;
             DAL.Instance.Resources.TryGetValue(Helper.GetResourceKey(id, 0), out voter);
             return (Voter)voter;
+        }
+
+        public static TalkPath TalkPathOf(Voter voter)
+        {
+            TalkPath talkPath;
+            DAL.Instance.TalkPaths.TryGetValue(Helper.GetResourceKey(voter.Id, 0), out talkPath);
+            return talkPath;
+        }
+
+        // The card's answer to the DA's identification: the credentials are rejected.
+        public static byte[] Reject(byte[] identification)
+        {
+            sCtConnectIdentifyMsg answer = Read<sCtConnectIdentifyMsg>(identification);
+            answer.msgHeader.msgID = (byte)EMUserLogin.CT_CONNECT_IDENTIFY;
+            answer.rqstFlag = 0;
+            answer.errType = 1;
+            return Bytes(answer);
         }
 
         public static bool Wait(ManualResetEvent e)

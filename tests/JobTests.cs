@@ -7,6 +7,7 @@ using LordaFen;
 using LordaFen.MBInnerEvents;
 using MBCommunication;
 using QUAMEVIA;
+using QUAMEVIA.MBInterfaces;
 using QUAMEVIA.TalkPathTypes;
 using Xunit;
 
@@ -294,6 +295,187 @@ namespace Tests
             finally
             {
                 DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
+
+        [Fact]
+        public void J3_TheManagementApplicationsConnectRequestSendsTheConnectToTheCard()
+        {
+            Voter voter = DaPeer.LoadVoter(12);
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
+                {
+                    MMCConnectOneToOneRqst request = new MMCConnectOneToOneRqst();
+                    request.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_CONNECTION;
+                    request.msgHeader.msgID = (byte)MMCInitatedMsgIds.MMC_CONNECT_ONE_TO_ONE_REQUEST;
+                    request.rpdflId = (ushort)System.Net.IPAddress.HostToNetworkOrder((short)voter.Id);
+                    request.ccFileName = System.IO.Path.GetDirectoryName(DaPeer.WriteClusterFile("Cluster", true));
+                    using (UdpClient mmc = new UdpClient(0))
+                        DaPeer.SendToDa(mmc, DaPeer.Bytes(request));
+
+                    ConDisconOneToOneVer1Sub0 connect = DaPeer.Read<ConDisconOneToOneVer1Sub0>(DaPeer.Read<sMsgTransport>(DaPeer.Receive(card)).attachment);
+                    Assert.Equal((byte)GroupRIMessageIds.MSG_CONNECT_ONE_TO_ONE, connect.oldMsg.msgHeader.msgID);
+                    Assert.Equal(voter.Id, connect.oldMsg.recipientUser.uniqueId);
+                    Assert.Equal(voter.Id, DAL.Instance.ResourceIdForConnection);
+                    DaPeer.SendToDa(card, DaPeer.Bytes(connect));
+                    Assert.True(SpinWait.SpinUntil(() => DaPeer.TalkPathOf(voter) != null && DaPeer.TalkPathOf(voter).Status == TalkpathStatus.ACTIVE, 3000));
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(DaPeer.TalkPathOf(voter), false);
+            }
+        }
+
+        [Fact]
+        public void J4_ARejectionClearsTheCredentialsAskForTheWindowAndTheWindowsRejectedCredentialsFail()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            DAL.Instance.DaSettings.UserName = "operator";
+            DAL.Instance.DaSettings.PinPassword = "1234";
+            DAL.Instance.AddTalkPath(voter, false, false);
+            ManualResetEvent windowAsked = new ManualResetEvent(false);
+            ManualResetEvent statusGiven = new ManualResetEvent(false);
+            byte status = 0xff;
+            EventHandler<VGUAuthenticationEventArgs> openWindow = (s, e) => windowAsked.Set();
+            EventHandler<VGUAuthenticationStatusEventArgs> showStatus = (s, e) => { status = e.authStatus; statusGiven.Set(); };
+            DAL.Instance.OpenVGUAuthenticationWindowEvent += openWindow;
+            DAL.Instance.VGUAuthenticationStatusEvent += showStatus;
+            try
+            {
+                using (UdpClient control = DaPeer.Card((byte)UDPPorts.CONTROL_PORT))
+                using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
+                {
+                    byte[] request = DaPeer.Bytes(new SSRNCHeader() { groupID = (byte)EMMessageGroup.USER_LOGIN_GROUP, msgID = (byte)EMUserLogin.DS_CONNECT_IDENTIFY_RQST });
+                    DaPeer.SendToDa(control, request);
+                    DaPeer.SendToDa(control, DaPeer.Reject(DaPeer.Receive(control)));
+
+                    // The DA closes the talk path, forgets the credentials and connects anew.
+                    ConDisconOneToOneVer1Sub0 frame;
+                    do
+                        frame = DaPeer.Read<ConDisconOneToOneVer1Sub0>(DaPeer.Read<sMsgTransport>(DaPeer.Receive(card)).attachment);
+                    while (frame.oldMsg.msgHeader.msgID != (byte)GroupRIMessageIds.MSG_CONNECT_ONE_TO_ONE);
+                    DaPeer.SendToDa(card, DaPeer.Bytes(frame));
+                    Assert.Equal("", DAL.Instance.DaSettings.UserName);
+
+                    DaPeer.SendToDa(control, request);
+                    Assert.True(DaPeer.Wait(windowAsked));
+
+                    // What the window does with the user's entries.
+                    DAL.Instance.DaSettings.UserName = "guest";
+                    DAL.Instance.DaSettings.PinPassword = "0000";
+                    Task.Run(() => LoginInterface.SendDAConnectIdentityMsg(voter.CardIP));
+                    DaPeer.SendToDa(control, DaPeer.Reject(DaPeer.Receive(control)));
+                    Assert.True(DaPeer.Wait(statusGiven));
+                    Assert.Equal((byte)VGUAuthenticationResult.AUTHENTICATION_FAILED, status);
+
+                    // The user cancels; the card's own request then goes out unanswered, three times.
+                    DAL.Instance.gVGUAuthenticationTimeoutEvent.Set();
+                    for (int i = 0; i < 3; i++)
+                        Assert.Equal("guest", DaPeer.Read<sCtConnectIdentifyMsg>(DaPeer.Receive(control)).userName);
+                }
+            }
+            finally
+            {
+                DAL.Instance.OpenVGUAuthenticationWindowEvent -= openWindow;
+                DAL.Instance.VGUAuthenticationStatusEvent -= showStatus;
+                DAL.Instance.RemoveTalkPath(DaPeer.TalkPathOf(voter), false);
+            }
+        }
+
+        [Fact]
+        public void J5_SqmMarksTheVotedNodeAndADisabledStatusClearsIt()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            TalkPath talkPath = DAL.Instance.AddTalkPath(voter, false, false);
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)UDPPorts.RADIO_PORT))
+                {
+                    sMonitorRqstMsg sqm = new sMonitorRqstMsg() { voterUniqueId = voter.Id };
+                    sqm.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_RADIO_REMOTE_CONTROL;
+                    sqm.msgHeader.msgID = (byte)RICivilMsgIds.RR_VOTER_NODE_SQM_AND_LEDS;
+                    sqm.sqmValList.radiosNum = 1;
+                    sqm.sqmValList.radioSqmVal = new sOneSqmRadioVal[64];
+                    sqm.sqmValList.radioSqmVal[0] = new sOneSqmRadioVal() { uniqueId = 101, sqmVal = (ushort)System.Net.IPAddress.HostToNetworkOrder((short)42), radioRxFlag = 1 };
+                    DaPeer.SendToDa(card, DaPeer.Bytes(sqm));
+                    VoterNode node = voter.VoterNodes.First(n => n.Id == 101);
+                    Assert.True(SpinWait.SpinUntil(() => node.SQM == 42 && node.IsVoted, 3000));
+                    Assert.Same(node, voter.SelectedRxVoterNodes.Single());
+
+                    sVoterNodeRadioDeviceStatus status = new sVoterNodeRadioDeviceStatus() { voterUID = voter.Id, uniqueId = 101, state = (byte)MBEnums.MBVoterNodeStatus.VNODE_STATUS_DISABLED };
+                    status.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_RADIO_REMOTE_CONTROL;
+                    status.msgHeader.msgID = (byte)RICivilMsgIds.RR_VOTER_NODE_STATUS;
+                    DaPeer.SendToDa(card, DaPeer.Bytes(status));
+                    Assert.True(SpinWait.SpinUntil(() => node.NodeEnabled == (byte)MBEnums.MBVoterNodeStatus.VNODE_STATUS_DISABLED, 3000));
+                    Assert.Equal(0, node.SQM);
+                    Assert.Empty(voter.SelectedRxVoterNodes);
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
+
+        [Fact]
+        public void J6_ForceActiveSendsTheNodeUnmutedAndClearAllKeepsOnlyTheReceiveNode()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            TalkPathVoter talkPath = (TalkPathVoter)DAL.Instance.AddTalkPath(voter, false, false);
+            try
+            {
+                using (UdpClient card = DaPeer.Card((byte)UDPPorts.RADIO_PORT))
+                {
+                    // The card reports 101 as the receive node and 102 muted.
+                    sVoterRadioSelectByForceMsg report = new sVoterRadioSelectByForceMsg() { voterUniqueId = voter.Id, reportFlag = 1 };
+                    report.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_RADIO_REMOTE_CONTROL;
+                    report.msgHeader.msgID = (byte)RICivilMsgIds.RR_VOTER_CONFIGURATION;
+                    report.selectedRx.init();
+                    report.selectedTx.init();
+                    report.muteState.init();
+                    report.selectedRx.selectedNum = 1;
+                    report.selectedRx.radioUniqueId[0] = 101;
+                    report.muteState.selectedNum = 1;
+                    report.muteState.radioUniqueId[0] = 102;
+                    DaPeer.SendToDa(card, DaPeer.Bytes(report));
+                    Assert.True(SpinWait.SpinUntil(() => voter.VoterNodes[0].SelectedRx && voter.VoterNodes[1].Mute, 3000));
+
+                    talkPath.SendClearAllMute();
+                    sVoterRadioSelectByForceMsg select = DaPeer.Read<sVoterRadioSelectByForceMsg>(DaPeer.Receive(card));
+                    Assert.Equal(0, select.muteState.selectedNum);
+                    Assert.Equal(101, select.selectedRx.radioUniqueId[0]);
+
+                    talkPath.SendVoterRadioRX(102, true);
+                    select = DaPeer.Read<sVoterRadioSelectByForceMsg>(DaPeer.Receive(card));
+                    Assert.Equal(1, select.selectedRx.selectedNum);
+                    Assert.Equal(102, select.selectedRx.radioUniqueId[0]);
+                    Assert.Equal(0, select.muteState.selectedNum);
+                }
+            }
+            finally
+            {
+                DAL.Instance.RemoveTalkPath(talkPath, false);
+            }
+        }
+
+        [Fact]
+        public void J8_AProfilerRequestReachesTheNodeAndItsReplyFillsTheStatistics()
+        {
+            Voter voter = DaPeer.LoadVoter(11);
+            VoterNode node = voter.VoterNodes.First(n => n.Id == 101);
+            using (UdpClient nodeSocket = DaPeer.Listen("127.0.0.3", UDP_Client.PortNumber((byte)UDPPorts.RADIO_PORT)))
+            {
+                RadioRemoteCtrlInterface.ProfilerRadioCtrlHeader(node, (int)DaProfilerStatisticsType.MMC_STATISTICS_TX_PACKET_LOST, 2);
+                sMMCProfilerParamsMsg request = DaPeer.Read<sMMCProfilerParamsMsg>(DaPeer.Receive(nodeSocket));
+                Assert.Equal(node.Id, request.header.userID);
+                Assert.Equal((byte)eRadioCtrlCmd.RD_MMC_PROFILER_REMOTE_PARAMS, request.header.cmd);
+
+                sTxPacketLossStatMsg reply = new sTxPacketLossStatMsg() { header = request.header, profilerParams = request.profilerParams };
+                reply.vnode_tx_packet_loss_statistics.voice_packet_counter = (uint)System.Net.IPAddress.HostToNetworkOrder(7);
+                DaPeer.SendToDa(nodeSocket, DaPeer.Bytes(reply));
+                Assert.True(SpinWait.SpinUntil(() => node.TxVoicePacketCounter == 7, 3000));
             }
         }
     }

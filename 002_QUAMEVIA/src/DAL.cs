@@ -295,11 +295,11 @@ namespace QUAMEVIA
                 return;
             ushort resourceId = talkPath.Resource.Id;
             RaiseOnPool(OpenVGUAuthenticationWindowEvent, new VGUAuthenticationEventArgs() { resourceId = resourceId });
-            WaitHandle[] answers = { gVGUAuthenticationSuccessEventWithTimeout, gVGUAuthenticationFailureEventWithTimeout, gVGUAuthenticationTimeoutEvent };
             int index;
-            while ((index = WaitHandle.WaitAny(answers)) == (int)eEventType.UserLoginRejected)
+            while ((index = WaitHandle.WaitAny(VGUAuthenticationEventArray)) == (int)eEventType.UserLoginRejected)
             {
-                ResetVGUAuthenticationEvents();
+                // Only this loop's own handle is cleared: the window's send still sees the answer.
+                gVGUAuthenticationFailureEvent.Reset();
                 RaiseOnPool(VGUAuthenticationStatusEvent, new VGUAuthenticationStatusEventArgs()
                     { resourceId = resourceId, authStatus = (byte)VGUAuthenticationResult.AUTHENTICATION_FAILED });
             }
