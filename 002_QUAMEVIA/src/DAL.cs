@@ -15,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Threading;
 
 namespace QUAMEVIA
@@ -376,7 +375,7 @@ namespace QUAMEVIA
                     Resources[key] = voter;
                 }
                 voter.Name = Field(row, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_NAME);
-                voter.CardIP = ParseIp(Field(row, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_IP));
+                voter.CardIP = Helper.ConvertStringToIp(Field(row, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_IP));
                 voter.DeviceType = byte.Parse(Field(row, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_TYPE));
                 voter.ChannelName = Field(row, MBInnerConstants.MMC_CONFIG_FIELD_CHANNEL_NAME);
                 voter.CCName = ccName;
@@ -388,7 +387,7 @@ namespace QUAMEVIA
                     {
                         VoterId = id,
                         Id = ushort.Parse(Field(node, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_ID)),
-                        CardIP = ParseIp(Field(node, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_IP)),
+                        CardIP = Helper.ConvertStringToIp(Field(node, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_IP)),
                         TypeSelector = byte.Parse(Field(node, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_TYPE)),
                         Name = Field(node, MBInnerConstants.MMC_CONFIG_FIELD_RESOURCE_NAME),
                         SubSiteName = Field(node, MBInnerConstants.MMC_CONFIG_FIELD_SUB_SITE_NAME),
@@ -404,11 +403,6 @@ namespace QUAMEVIA
         private static string Field(string[] row, int index)
         {
             return index < row.Length ? row[index] : string.Empty;
-        }
-
-        private static uint ParseIp(string ip)
-        {
-            return BitConverter.ToUInt32(IPAddress.Parse(ip).GetAddressBytes(), 0);
         }
 
         #endregion

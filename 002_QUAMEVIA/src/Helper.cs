@@ -183,5 +183,11 @@ namespace QUAMEVIA
         {
             return new IPAddress(ip).ToString();
         }
+
+        /// <summary>A dotted address as a card's IP is held (IPAddress.Address form).</summary>
+        public static uint ConvertStringToIp(string ip)
+        {
+            return BitConverter.ToUInt32(IPAddress.Parse(ip).GetAddressBytes(), 0);
+        }
     }
 }

@@ -83,10 +83,8 @@ namespace Peer
             da = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["DAAddress"] ?? "127.0.0.1"), UDP_Client.LOCAL_PORT);
             ReadConfigFile();
 
-            int mmcPort;
-            if (!int.TryParse(ConfigurationManager.AppSettings["MMCPort"], out mmcPort))
-                mmcPort = 6020;
-            mmc = Listen(ConfigurationManager.AppSettings["MMCAddress"] ?? "127.0.0.1", mmcPort);
+            IPEndPoint mmcEndPoint = UDP_Client.ManagementApplication();
+            mmc = Listen(mmcEndPoint.Address.ToString(), mmcEndPoint.Port);
             HashSet<string> bound = new HashSet<string>();
             foreach (Card card in cards.Values)
             {
@@ -307,7 +305,7 @@ namespace Peer
                 list.voterNodes[i] = new sVoterNode()
                 {
                     nodeType = node.Type,
-                    ip = BitConverter.ToUInt32(IPAddress.Parse(node.Address).GetAddressBytes(), 0),
+                    ip = Helper.ConvertStringToIp(node.Address),
                     nodeId = node.Id,
                     BRName = node.Name,
                     subSiteName = node.SubSiteName,

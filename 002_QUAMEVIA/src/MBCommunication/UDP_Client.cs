@@ -109,7 +109,13 @@ namespace MBCommunication
         /// <summary>Sends to the management application.</summary>
         public void sendCTUdpMsg(byte[] data, int len, byte priority)
         {
-            Send(data, len, new IPEndPoint(IPAddress.Parse(Setting("MMCAddress", "127.0.0.1")), Setting("MMCPort", 6020)));
+            Send(data, len, ManagementApplication());
+        }
+
+        /// <summary>The management application's address and port, from the settings.</summary>
+        public static IPEndPoint ManagementApplication()
+        {
+            return new IPEndPoint(IPAddress.Parse(Setting("MMCAddress", "127.0.0.1")), Setting("MMCPort", 6020));
         }
 
         private void Send(byte[] data, int len, IPEndPoint destination)
