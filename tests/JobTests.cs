@@ -365,15 +365,17 @@ namespace Tests
                     // What the window does with the user's entries.
                     DAL.Instance.DaSettings.UserName = "guest";
                     DAL.Instance.DaSettings.PinPassword = "0000";
-                    Task.Run(() => LoginInterface.SendDAConnectIdentityMsg(voter.CardIP));
+                    Task window = Task.Run(() => LoginInterface.SendDAConnectIdentityMsg(voter.CardIP));
                     DaPeer.SendToDa(control, DaPeer.Reject(DaPeer.Receive(control)));
                     Assert.True(DaPeer.Wait(statusGiven));
                     Assert.Equal((byte)VGUAuthenticationResult.AUTHENTICATION_FAILED, status);
+                    Assert.True(window.Wait(3000));
 
                     // The user cancels; the card's own request then goes out unanswered, three times.
                     DAL.Instance.gVGUAuthenticationTimeoutEvent.Set();
                     for (int i = 0; i < 3; i++)
                         Assert.Equal("guest", DaPeer.Read<sCtConnectIdentifyMsg>(DaPeer.Receive(control)).userName);
+                    lock (DAL.AuthenticationLockObj) { }
                 }
             }
             finally
