@@ -403,15 +403,16 @@ namespace Tests
                     sqm.sqmValList.radioSqmVal[0] = new sOneSqmRadioVal() { uniqueId = 101, sqmVal = (ushort)System.Net.IPAddress.HostToNetworkOrder((short)42), radioRxFlag = 1 };
                     DaPeer.SendToDa(card, DaPeer.Bytes(sqm));
                     VoterNode node = voter.VoterNodes.First(n => n.Id == 101);
-                    Assert.True(SpinWait.SpinUntil(() => node.SQM == 42 && node.IsVoted, 3000));
+                    Assert.True(SpinWait.SpinUntil(() => voter.SelectedRxVoterNodes.Count > 0, 3000));
                     Assert.Same(node, voter.SelectedRxVoterNodes.Single());
+                    Assert.True(node.SQM == 42 && node.IsVoted);
 
                     sVoterNodeRadioDeviceStatus status = new sVoterNodeRadioDeviceStatus() { voterUID = voter.Id, uniqueId = 101, state = (byte)MBEnums.MBVoterNodeStatus.VNODE_STATUS_DISABLED };
                     status.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_RADIO_REMOTE_CONTROL;
                     status.msgHeader.msgID = (byte)RICivilMsgIds.RR_VOTER_NODE_STATUS;
                     DaPeer.SendToDa(card, DaPeer.Bytes(status));
-                    Assert.True(SpinWait.SpinUntil(() => node.NodeEnabled == (byte)MBEnums.MBVoterNodeStatus.VNODE_STATUS_DISABLED, 3000));
-                    Assert.Equal(0, node.SQM);
+                    Assert.True(SpinWait.SpinUntil(() => node.SQM == 0, 3000));
+                    Assert.Equal((byte)MBEnums.MBVoterNodeStatus.VNODE_STATUS_DISABLED, node.NodeEnabled);
                     Assert.Empty(voter.SelectedRxVoterNodes);
                 }
             }
