@@ -375,7 +375,7 @@ namespace Tests
                     DAL.Instance.gVGUAuthenticationTimeoutEvent.Set();
                     for (int i = 0; i < 3; i++)
                         Assert.Equal("guest", DaPeer.Read<sCtConnectIdentifyMsg>(DaPeer.Receive(control)).userName);
-                    lock (DAL.AuthenticationLockObj) { }
+                    lock (DAL.AuthenticationLockObj) { } // the card's exchange has ended: nothing more comes
                 }
             }
             finally
