@@ -100,6 +100,18 @@ namespace Tests
                 SendToDa(mmc, Bytes(msg));
         }
 
+        // The management application's request to connect the DA to the voter.
+        public static void RequestConnect(Voter voter)
+        {
+            MMCConnectOneToOneRqst request = new MMCConnectOneToOneRqst();
+            request.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_CONNECTION;
+            request.msgHeader.msgID = (byte)MMCInitatedMsgIds.MMC_CONNECT_ONE_TO_ONE_REQUEST;
+            request.rpdflId = (ushort)IPAddress.HostToNetworkOrder((short)voter.Id);
+            request.ccFileName = Path.GetDirectoryName(WriteClusterFile("Cluster", true));
+            using (UdpClient mmc = new UdpClient(0))
+                SendToDa(mmc, Bytes(request));
+        }
+
         public static Voter LoadVoter(ushort id)
         {
             DAL.Instance.parseMMCConfigFile(WriteClusterFile("Cluster", true));

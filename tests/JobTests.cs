@@ -306,13 +306,7 @@ namespace Tests
             {
                 using (UdpClient card = DaPeer.Card((byte)PORT_NUMBER.SSRNC_PRT))
                 {
-                    MMCConnectOneToOneRqst request = new MMCConnectOneToOneRqst();
-                    request.msgHeader.groupID = (byte)GroupIdsSrc.RI_GROUP_CONNECTION;
-                    request.msgHeader.msgID = (byte)MMCInitatedMsgIds.MMC_CONNECT_ONE_TO_ONE_REQUEST;
-                    request.rpdflId = (ushort)System.Net.IPAddress.HostToNetworkOrder((short)voter.Id);
-                    request.ccFileName = System.IO.Path.GetDirectoryName(DaPeer.WriteClusterFile("Cluster", true));
-                    using (UdpClient mmc = new UdpClient(0))
-                        DaPeer.SendToDa(mmc, DaPeer.Bytes(request));
+                    DaPeer.RequestConnect(voter);
 
                     ConDisconOneToOneVer1Sub0 connect = DaPeer.Read<ConDisconOneToOneVer1Sub0>(DaPeer.Read<sMsgTransport>(DaPeer.Receive(card)).attachment);
                     Assert.Equal((byte)GroupRIMessageIds.MSG_CONNECT_ONE_TO_ONE, connect.oldMsg.msgHeader.msgID);
@@ -325,6 +319,34 @@ namespace Tests
             finally
             {
                 DAL.Instance.RemoveTalkPath(DaPeer.TalkPathOf(voter), false);
+            }
+        }
+
+        [Fact]
+        public void J3_AConnectRequestPastTheMaximumShowsString152AndKeepsTheOpenTalkPaths()
+        {
+            TalkPath open = DAL.Instance.AddTalkPath(DaPeer.LoadVoter(11), false, false);
+            Voter voter = DaPeer.LoadVoter(12);
+            int max = DAL.Instance.DaSettings.MaxAllowedConnections;
+            DAL.Instance.DaSettings.MaxAllowedConnections = DAL.Instance.TalkPaths.Count;
+            string shown = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            EventHandler<ShowStringEventArgs> handler = (s, e) => { shown = e.stringToShow; done.Set(); };
+            DAL.Instance.ShowStringEvent += handler;
+            try
+            {
+                DaPeer.RequestConnect(voter);
+
+                Assert.True(DaPeer.Wait(done));
+                Assert.Equal("Too many talk paths: at most " + DAL.Instance.DaSettings.MaxAllowedConnections + " may be open.", shown);
+                Assert.Null(DaPeer.TalkPathOf(voter));
+                Assert.Same(open, DaPeer.TalkPathOf((Voter)open.Resource));
+            }
+            finally
+            {
+                DAL.Instance.ShowStringEvent -= handler;
+                DAL.Instance.DaSettings.MaxAllowedConnections = max;
+                DAL.Instance.RemoveTalkPath(open, false);
             }
         }
 

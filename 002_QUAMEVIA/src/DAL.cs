@@ -205,9 +205,23 @@ namespace QUAMEVIA
         /// connect is true it arms the close timer and the validity checks and sends the connect
         /// to the resource's card. A resource that has a talk path gets that one. Refused with
         /// ConnDisConnExp when the DA holds its maximum of talk paths, and with AuthorizationExp
-        /// when the workstation may not operate the resource.
+        /// when the workstation may not operate the resource; asked to connect, it shows the
+        /// refusal's text instead (its callers run it on threads of their own) and returns null.
         /// </summary>
         public TalkPath AddTalkPath(Resource resource, bool connect, bool fromSip)
+        {
+            try
+            {
+                return OpenTalkPath(resource, connect, fromSip);
+            }
+            catch (Exception e) when (connect && (e is ConnDisConnExp || e is AuthorizationExp))
+            {
+                SendShowStringEvent(this, e.Message);
+                return null;
+            }
+        }
+
+        private TalkPath OpenTalkPath(Resource resource, bool connect, bool fromSip)
         {
             byte logicalIx = Helper.GetLogicalIndexOfResource(resource);
             uint key = Helper.GetResourceKey(resource.Id, logicalIx);
