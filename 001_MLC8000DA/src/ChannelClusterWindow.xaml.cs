@@ -177,6 +177,7 @@ namespace MLC8000DA
 
         private void Window_Closing(object sender, CancelEventArgs e)
         {
+            DAL.Instance.UpdateChannelClusterWindowEvent -= new DAL.UpdateChannelClusterWindowEventHandler(OnUpdateChannelClusterWindowEvent);
             // The window is removed from the App's records only when a string translator instance
             // exists.
             var sT = MBStringTranslator.StringTranslator.GetInstance();
