@@ -647,6 +647,18 @@ namespace MLC8000DA
             }
         }
 
+        /// <summary>
+        /// Detaches from the talkpath and voter events once the window is closed.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnClosed(EventArgs e)
+        {
+            tpVoter.PropertyChanged -= tp_PropertyChanged;
+            ((Voter)tpVoter.Resource).VoterNodes.CollectionChanged -= VoterNodes_CollectionChanged;
+            tpVoter.Resource.PropertyChanged -= voter_PropertyChanged;
+            base.OnClosed(e);
+        }
+
         #region IMPLEMENT VOTER SORT ASCENDING/DESCENDING
 
         /// <summary>
