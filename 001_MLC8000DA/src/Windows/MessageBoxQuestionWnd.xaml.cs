@@ -96,13 +96,15 @@ namespace MLC8000DA.Windows
 
         /// <summary>
         /// System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread; this
-        /// handler disables, stops and disposes the timer.
+        /// handler disables, stops and disposes the timer, then closes the window on its own thread
+        /// without an answer.
         /// </summary>
         void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             this.timer.Enabled = false;
             this.timer.Stop();
             this.timer.Dispose();
+            this.Dispatcher.BeginInvoke(new Action(() => this.Close()));
         }
 
         public MessageBoxQuestionWnd(string sTextMessage, string sWndTitle, MLC8000DA.Utilities.eMsgType iType, UserControl UContent)
