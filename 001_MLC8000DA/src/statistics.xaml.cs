@@ -70,7 +70,8 @@ namespace MLC8000DA
             }
 
             // Uses ChannelName, the same Voter property that the title bar TextBlock binds to.
-            Title = voter.ChannelName + " - Statistics";
+            if (voter != null)
+                Title = voter.ChannelName + " - Statistics";
         }
 
         /// <summary>
@@ -250,11 +251,12 @@ namespace MLC8000DA
             int actualsize = 0;
             int startvalue = 0;
             int step = 0;
+            Excel.Application excelApp = null;
+            Excel.Workbook excelWorkBook = null;
 
             try
             {
-                Excel.Application excelApp = new Excel.Application();
-                Excel.Workbook excelWorkBook = null;
+                excelApp = new Excel.Application();
                 Excel.Worksheet workSheet = null;
 
                 string excelFile = "";
@@ -561,6 +563,28 @@ namespace MLC8000DA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                try
+                {
+                    if (excelWorkBook != null)
+                    {
+                        excelWorkBook.Close(false, Type.Missing, Type.Missing);
+                    }
+                    if (excelApp != null)
+                    {
+                        excelApp.Quit();
+                    }
+                }
+                catch (COMException)
+                {
+                }
+                if (excelWorkBook != null)
+                {
+                    Marshal.ReleaseComObject(excelWorkBook);
+                }
+                if (excelApp != null)
+                {
+                    Marshal.ReleaseComObject(excelApp);
+                }
             }
         }
 

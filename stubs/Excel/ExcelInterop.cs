@@ -34,6 +34,7 @@ namespace Microsoft.Office.Interop.Excel
     public Workbooks Workbooks { get; }
     public Workbook ActiveWorkbook { get; }
     public bool DisplayAlerts { get; set; }
+    public void Quit( ) { }
   }
 
   public interface Workbooks
