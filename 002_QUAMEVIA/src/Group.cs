@@ -169,8 +169,8 @@ namespace QUAMEVIA
         {
             try
             {
-                Name = (string)info.GetValue("Name", typeof(string));
                 ResourceList = new MBObservableCollection<Resource>();
+                Name = (string)info.GetValue("Name", typeof(string));
                 List<resourceKey> resourceKeyList = (List<resourceKey>)(info.GetValue("Resources", typeof(List<resourceKey>)));
                 Resource r;
                 foreach (resourceKey rk in resourceKeyList)
