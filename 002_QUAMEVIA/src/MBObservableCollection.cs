@@ -51,7 +51,7 @@ namespace QUAMEVIA
             {
                 if (_sync == null)
                 {
-                    _sync = new ReaderWriterLock();
+                    Interlocked.CompareExchange(ref _sync, new ReaderWriterLock(), null);
                 }
                 return _sync;
             }
@@ -98,7 +98,8 @@ namespace QUAMEVIA
             }
             catch (Exception e) 
             {
-                collection.sync.ReleaseReaderLock();
+                if (collection.sync.IsReaderLockHeld)
+                    collection.sync.ReleaseReaderLock();
                 if (MBLogger.Logger.GetInstance() != null)
                 {
                     MBLogger.Logger.GetInstance().AddToLogger((byte)eLogLevel.logERROR,
@@ -353,9 +354,12 @@ namespace QUAMEVIA
         {
             var sortedItemsList = sortedItems.ToList();
 
+            int target = 0;
             foreach (var item in sortedItemsList)
             {
-                Move(IndexOf(item), sortedItemsList.IndexOf(item));
+                int current = target;
+                while (!EqualityComparer<T>.Default.Equals(this[current], item)) current++;
+                Move(current, target++);
             }
         }
 
