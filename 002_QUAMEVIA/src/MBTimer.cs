@@ -49,7 +49,9 @@ namespace QUAMEVIA {
                 MBInnerConstants.TimerParams timer;
                 // A missing key leaves timer null, so an unknown or already killed type is
                 // ignored.
-                timersList.TryGetValue(timerType, out timer);
+                lock (((ICollection)timersList).SyncRoot) {
+                    timersList.TryGetValue(timerType, out timer);
+                }
                 if (timer != null) {
 
                     timer.onTimerEvent.Set();
