@@ -146,6 +146,9 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
                     }
 
+                    if (gResourceOperational == null)
+                        return;
+
                     gResourceOperational.PSAP = new PSAP();
                     gResourceOperational.County = new County();
                     gResourceOperational.Region = new Region();
@@ -440,7 +443,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
             StringTranslator localeTranslator = StringTranslator.GetInstance();
 
-            if (Marshal.SizeOf(conDiscMsg) < len)
+            if (Marshal.SizeOf(conDiscMsg) > len)
                 return;
 
             resourceData resourceForManualTalkpath;
@@ -470,7 +473,8 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                     Resource gResourceOperational;
 
                     DAL.Instance.Resources.TryGetValue(Helper.GetResourceKey(conDiscMsg.oldMsg.initiatorUser.uniqueId, conDiscMsg.oldMsg.initiatorUser.radioDetails.logicalRadioIx), out gResourceOperational);
-                    devicename = gResourceOperational.Name;
+                    if (gResourceOperational != null)
+                        devicename = gResourceOperational.Name;
                 }
 
                 if (localeTranslator != null && resourceForManualTalkpath.deviceType == (byte)LordaFen.MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_DIGITAL)
@@ -495,7 +499,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
             Helper.ByteArrayToStructure<sSingleRadioInVtrPttMsg>(msg, ref pttInVoterNode);
 
-            if (Marshal.SizeOf(pttInVoterNode) < len)
+            if (Marshal.SizeOf(pttInVoterNode) > len)
                 return;
 
             TalkPathTypes.TalkPath talkpath;
@@ -1084,7 +1088,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
             Helper.ByteArrayToStructure<sCtConnectIdentifyMsg>(msg, ref Msg);
 
-            if (Marshal.SizeOf(Msg) < len)
+            if (Marshal.SizeOf(Msg) > len)
                 return;
 
             if (Msg.rqstFlag == 1 )
