@@ -234,6 +234,13 @@ namespace Tests
                     sMMCProtocolChangeMsg change = DaPeer.Read<sMMCProtocolChangeMsg>(DaPeer.Receive(radio));
                     Assert.Equal((byte)EMRemoteCommands.MMC_PROTOCOL_CHANGE, change.header.cmd);
                     Assert.Equal(voter.Id, change.header.userID);
+
+                    // An acceptance longer than its record is still an acceptance.
+                    DaPeer.SendToDa(control, DaPeer.Bytes(request));
+                    DaPeer.Receive(control);
+                    DaPeer.SendToDa(control, DaPeer.Bytes(identify).Concat(new byte[4]).ToArray());
+                    change = DaPeer.Read<sMMCProtocolChangeMsg>(DaPeer.Receive(radio));
+                    Assert.Equal((byte)EMRemoteCommands.MMC_PROTOCOL_CHANGE, change.header.cmd);
                 }
             }
             finally

@@ -464,7 +464,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
         {
             sCtConnectIdentifyMsg rsp = new sCtConnectIdentifyMsg();
 
-            if (Marshal.SizeOf(rsp) < len)
+            if (Marshal.SizeOf(rsp) > len)
             {
                 return;
             }
@@ -558,7 +558,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
         public void ProcessCTConnectIdentifyMsg(byte[] msg, int len)
         {
             sCtConnectIdentifyMsg rsp = new sCtConnectIdentifyMsg();
-            if (Marshal.SizeOf(rsp) < len)
+            if (Marshal.SizeOf(rsp) > len)
             {
                 return;
             }
