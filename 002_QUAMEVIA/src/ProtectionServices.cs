@@ -138,6 +138,8 @@ namespace QUAMEVIA
                 {
                     Logger.GetInstance().AddToLogger((byte)LOGGER_LEVELS.ERROR, "********Exception: ProtectionServices: Decrypt: " + ex.Message);
                 }
+                ms.Dispose();
+                return new byte[0];
             }
 
             byte[] decryptedData = ms.ToArray();
