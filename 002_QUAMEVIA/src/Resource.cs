@@ -133,15 +133,16 @@ namespace QUAMEVIA
                 // The four links arrive as ids and are turned back into objects from the current
                 // DAL tables, so the result depends on what those tables hold at deserialization
                 // time.
-                UInt16 psapId = (UInt16)info.GetValue("ResPsapId", typeof(UInt16));
-                UInt16 countyId = (UInt16)info.GetValue("ResCountyId", typeof(UInt16));
-                UInt16 regionId = (UInt16)info.GetValue("ResRegionId", typeof(UInt16));
-                UInt16 agencyId = (UInt16)info.GetValue("ResAgencyId", typeof(UInt16));
+                UInt16 psapId, countyId, regionId, agencyId;
                 
-                DAL.Instance.Regions.TryGetValue(regionId, out this.resourceRegion);
-                DAL.Instance.Counties.TryGetValue(countyId, out this.resourceCounty);
-                DAL.Instance.PSAPs.TryGetValue(psapId, out this.resourcePsap);
-                DAL.Instance.Agencies.TryGetValue(agencyId, out this.resourceAgency);
+                if (TryGetId(info, "ResRegionId", out regionId))
+                    DAL.Instance.Regions.TryGetValue(regionId, out this.resourceRegion);
+                if (TryGetId(info, "ResCountyId", out countyId))
+                    DAL.Instance.Counties.TryGetValue(countyId, out this.resourceCounty);
+                if (TryGetId(info, "ResPsapId", out psapId))
+                    DAL.Instance.PSAPs.TryGetValue(psapId, out this.resourcePsap);
+                if (TryGetId(info, "ResAgencyId", out agencyId))
+                    DAL.Instance.Agencies.TryGetValue(agencyId, out this.resourceAgency);
 
                 ///In case one of the resource's properties is lower than what in the
                 /// user resource, this meas that the resource is not valid, changing
@@ -191,6 +192,20 @@ namespace QUAMEVIA
                         "********Exception: Resource: Ctor: " + e.Message);
                 }                
             }
+        }
+
+        private static bool TryGetId(System.Runtime.Serialization.SerializationInfo info, string name, out UInt16 id)
+        {
+            foreach (System.Runtime.Serialization.SerializationEntry entry in info)
+            {
+                if (entry.Name == name)
+                {
+                    id = Convert.ToUInt16(entry.Value);
+                    return true;
+                }
+            }
+            id = 0;
+            return false;
         }
 
         /// <summary>
