@@ -1430,8 +1430,12 @@ namespace QUAMEVIA.TalkPathTypes
                     ButtonsListDetailedLevel.Add(buttonItem);
                 }
             }
-            ButtonsListModerateLevel.ToList().Sort(ButtonItem.ModerateLevelOrderComparison);
-            ButtonsListDetailedLevel.ToList().Sort(ButtonItem.DetailedLevelOrderComparison);
+            List<ButtonItem> sortedModerate = ButtonsListModerateLevel.ToList();
+            sortedModerate.Sort(ButtonItem.ModerateLevelOrderComparison);
+            List<ButtonItem> sortedDetailed = ButtonsListDetailedLevel.ToList();
+            sortedDetailed.Sort(ButtonItem.DetailedLevelOrderComparison);
+            ButtonsListModerateLevel = new MBObservableCollection<ButtonItem>(sortedModerate);
+            ButtonsListDetailedLevel = new MBObservableCollection<ButtonItem>(sortedDetailed);
         }
 
         /// <summary>
