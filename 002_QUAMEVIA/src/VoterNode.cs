@@ -83,6 +83,7 @@ namespace QUAMEVIA {
         public override string ToString()
         {
             string str = "";
+            if (PacketDelayStat == null) return str;
             foreach ( object x in PacketDelayStat )
             {
                 str += String.Format("{0} ", x);
@@ -102,9 +103,9 @@ namespace QUAMEVIA {
                  TypeSelector = (Byte)info.GetValue("VoterNodeTypeSelector", typeof(Byte));
                  Broadcast  = (Byte)info.GetValue("VoterNodeBroadcast", typeof(Byte));
                  NodeEnabled = (Byte)info.GetValue("NodeEnabled", typeof(Byte));
-                 Mute = (Boolean)info.GetValue("Mute", typeof(Boolean));
+                 SetMute((Boolean)info.GetValue("Mute", typeof(Boolean)));
                  SelectedTx = (Boolean)info.GetValue("SelectedTx", typeof(Boolean));
-                 SelectedRx = (Boolean)info.GetValue("SelectedRx", typeof(Boolean));
+                 SetSelectedRx((Boolean)info.GetValue("SelectedRx", typeof(Boolean)));
                  SelectedFrequency = (Byte)info.GetValue("SelectedFrequency", typeof(Byte));
                  // The stored collection is cast back to MBObservableCollection<RadioFrequency>;
                  // an object of another type makes the cast throw, which lands in the catch.
