@@ -69,7 +69,7 @@ namespace LordaFen
     {
         public byte radioType;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 40)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 40)]
         public string size;
     }
 
