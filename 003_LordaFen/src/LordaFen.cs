@@ -461,7 +461,7 @@ namespace LordaFen
 		public byte speechStartMode;
 		public UInt16 timeout;
 		
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 30, ArraySubType = UnmanagedType.U4)]
+		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 120)]
 		public string spare;
 	}
 
