@@ -198,7 +198,7 @@ namespace LordaFen
         public struct TLOOP_RSLT
         {
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = MAX_TLOOPS,
-                ArraySubType = System.Runtime.InteropServices.UnmanagedType.Struct)]
+                ArraySubType = System.Runtime.InteropServices.UnmanagedType.U4)]
             public uint[] delta;
             public uint max;
             public uint min;
