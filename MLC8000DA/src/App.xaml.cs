@@ -142,7 +142,7 @@ namespace MLC8000DA
       // Exit handler runs.
       if ( DAL.Instance.NetworkConnection.UDPControl.GetSocket( ) == null && !DAL.Instance.NetworkConnection.CreateUDPControlSocket( ) )
       {
-        ShowErrorMessage( 146, 6003 );
+        ShowErrorMessage( MBInnerConstants.DA_ERR_ANOTHER_INSTANCE_RUNNING, MBCommunication.UDP_Client.LOCAL_PORT );
         DAL.Instance.ShuttingDownApplication( );
         Process.GetCurrentProcess( ).Kill( );
         return;

@@ -172,7 +172,7 @@ namespace MLC8000DA
                          // the talkpath is removed.
                          StringTranslator st = StringTranslator.GetInstance();
                          // MBErrors.xml ; 166=Talkpath to resource $0 destroyed. Closing window.
-                         String msg = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, 166, new object[] { (tpVoter as TalkPath).Resource.Name });
+                         String msg = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, MBInnerConstants.DA_ERR_NO_REPLY_FROM_VOTER, new object[] { (tpVoter as TalkPath).Resource.Name });
 
                          // Removes the talkpath and then drops this window from the App's
                          // voter-window registry, keyed by the resource Id.
@@ -490,8 +490,8 @@ namespace MLC8000DA
 
                     if (st != null)
                     {
-                        string str1 = st.GetTranslatedString(st.DANotifications, MBInnerConstants.DANotificationsXmlFileName, 150, new object[] { tpVoter.Resource.Name });// $0 – Resource Name.
-                        string str2 = st.GetTranslatedString(st.DANotifications, MBInnerConstants.DANotificationsXmlFileName, 154, new object[0]); // "- select Local Terminal to close on this terminal only."
+                        string str1 = st.GetTranslatedString(st.DANotifications, MBInnerConstants.DANotificationsXmlFileName, MBInnerConstants.DA_STR_DISCONNECT_TALKPATH, new object[] { tpVoter.Resource.Name });// $0 – Resource Name.
+                        string str2 = st.GetTranslatedString(st.DANotifications, MBInnerConstants.DANotificationsXmlFileName, MBInnerConstants.DA_STR_QUESTION, new object[0]); // "- select Local Terminal to close on this terminal only."
 
                         DAL.Instance.RemoveTalkPath(tpVoter, true);
 

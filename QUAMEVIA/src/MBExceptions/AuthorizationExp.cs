@@ -33,7 +33,7 @@ namespace QUAMEVIA.MBExceptions
             StringTranslator st = StringTranslator.GetInstance();
             if (st != null)
             {
-                exceptionStr = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, 42, DAL.Instance.DaSettings.WSGUResource.Name);
+                exceptionStr = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, MBInnerConstants.DA_ERR_WSGU_NOT_IN_AUTH_LIST, DAL.Instance.DaSettings.WSGUResource.Name);
             }
             return exceptionStr;
         }
@@ -44,7 +44,7 @@ namespace QUAMEVIA.MBExceptions
             StringTranslator st = StringTranslator.GetInstance();
             if (st != null)
             {
-                exceptionStr = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, 43, res);
+                exceptionStr = st.GetTranslatedString(st.LocalErrors, MBInnerConstants.LocalErrorsXmlFileName, MBInnerConstants.DA_ERR_RES_NOT_IN_AUTH_LIST, res);
             }
             return exceptionStr;
         }
