@@ -101,7 +101,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                     deviceName = resourceForManualTalkpath.name;
 
                     if (localeTranslator != null && resourceForManualTalkpath.deviceType == (byte)LordaFen.MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_DIGITAL)
-                        str1 = (String)localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_CANNOT_CREATE_DIR_CONN_TO_VOTER, deviceName);
+                        str1 = localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_CANNOT_CREATE_DIR_CONN_TO_VOTER, deviceName);
 
                     TalkPathTypes.TalkPath t;
                     uint tKey = Helper.GetResourceKey(resourceForManualTalkpath.uniqueId, resourceForManualTalkpath.radioDetails.logicalRadioIx);
@@ -271,7 +271,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
                 if (localeTranslator != null)
                 {
-                    String str1 = (String)localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_DIGITAL_VOTER_NOT_SUPPORED);
+                    String str1 = localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_DIGITAL_VOTER_NOT_SUPPORED);
                     DAL.Instance.SendShowStringEvent(this, str1);
                 }
             }
@@ -336,12 +336,12 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                 }
                 else if (res == 2)
                 {
-                    errorString = (String)localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_DIGITAL_VOTER_NOT_SUPPORED);
+                    errorString = localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_DIGITAL_VOTER_NOT_SUPPORED);
                     DAL.Instance.SendShowStringEvent(this, errorString);
                 }
                 else
                 {
-                    errorString = (String)localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_NO_VOTERS_IN_FILE, DAL.Instance.DaSettings.CurrentChannelClusterName);
+                    errorString = localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_NO_VOTERS_IN_FILE, DAL.Instance.DaSettings.CurrentChannelClusterName);
                     DAL.Instance.SendShowStringEvent(this, errorString);
                 }
             }
@@ -478,7 +478,7 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                 }
 
                 if (localeTranslator != null && resourceForManualTalkpath.deviceType == (byte)LordaFen.MBEnums.MB_DEVICE_TYPE.DEVICE_RADIO_DIGITAL)
-                    str1 = (String)localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_CANNOT_DISCONN_FROM_VOTER, devicename);
+                    str1 = localeTranslator.GetTranslatedString(localeTranslator.LocalErrors, LordaFen.MBInnerConstants.LocalErrorsXmlFileName, LordaFen.MBInnerConstants.DA_ERR_CANNOT_DISCONN_FROM_VOTER, devicename);
 
                 DAL.Instance.SendShowStringEvent(this, str1);
 
@@ -862,11 +862,11 @@ namespace QUAMEVIA.MsgHandlingAndProcess
             {
                 if (string.IsNullOrEmpty(gResource.Name))
                 {
-                    alarmExtraText = (string)localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_UNKNOWN_LGCL_RESOURCE, recognitionAlarmMsg.resId, recognitionAlarmMsg.logicalIx);
+                    alarmExtraText = localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_UNKNOWN_LGCL_RESOURCE, recognitionAlarmMsg.resId, recognitionAlarmMsg.logicalIx);
                 }
                 else
                 {
-                    alarmExtraText = (string)localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_NAME_LOGICAL_RESOURCE, gResource.Name, recognitionAlarmMsg.resId, recognitionAlarmMsg.logicalIx);
+                    alarmExtraText = localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_NAME_LOGICAL_RESOURCE, gResource.Name, recognitionAlarmMsg.resId, recognitionAlarmMsg.logicalIx);
                 }
 
                 if (recognitionAlarmMsg.buff.nodeAlarmData.nodeId != 0 && recognitionAlarmMsg.buff.nodeAlarmData.nodeId != 0xffff)
@@ -877,14 +877,14 @@ namespace QUAMEVIA.MsgHandlingAndProcess
 
                     if (string.IsNullOrEmpty(nodeExtraText))
                     {
-                        nodeExtraText = (string)localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_UNKNOWN_LGCL_RESOURCE, recognitionAlarmMsg.buff.nodeAlarmData.nodeId, recognitionAlarmMsg.buff.nodeAlarmData.nodeLogicalIx);
+                        nodeExtraText = localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_UNKNOWN_LGCL_RESOURCE, recognitionAlarmMsg.buff.nodeAlarmData.nodeId, recognitionAlarmMsg.buff.nodeAlarmData.nodeLogicalIx);
                     }
 
-                    string message = (string)localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_VOTER_NODE, alarmExtraText, nodeExtraText);
+                    string message = localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_VOTER_NODE, alarmExtraText, nodeExtraText);
                 }
                 else
                 {
-                    string message = (string)localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_VOTER, alarmExtraText);
+                    string message = localeTranslator.GetTranslatedString(localeTranslator.DANotifications, LordaFen.MBInnerConstants.DANotificationsXmlFileName, LordaFen.MBInnerConstants.DA_STR_VOTER, alarmExtraText);
                 }
             }
             return;
