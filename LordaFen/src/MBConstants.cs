@@ -860,16 +860,16 @@ namespace LordaFen
 
 
         //NON Offline mode errors
-        public const int ERROR_USER_ALREADY_IN_CONTACTS = -500; // Step 4 of T&T: Added a user to Contacts which already exists.
+        public const int ERROR_USER_ALREADY_IN_CONTACTS = -500; // Added a user to Contacts which already exists.
         /// <summary>
         /// A separate block starting at -500, far below the counted codes, so it never overlaps
         /// them; NUM_OF_CONNECTION_ERRORS does not count it.
         /// </summary>
-        public const int ERROR_CONFERENCE_BRIDGE_WITH_IP_NOT_EXISTS = -501; // Step 4 of T&T: No Conference Bridge with same IP is found.
-        public const int ERROR_NO_CONFERENCE_BRIDGES_TO_ASSIGN = -502; // Step 4 of T&T: No Available Conference Bridge to add new conference user
-        public const int ERROR_FAILED_CREATING_CONFERENCE = -503; // Step 4 of T&T: Failed Creating new conference
-        public const int ERROR_FAILED_ADDING_USER = -504;         // Step 4 of T&T: Failed adding a user to Contacts DB
-        public const int ERROR_FAILED_CREATE_USER = -505;         // Step 4 of T&T: Failed creating a new User in our DB
+        public const int ERROR_CONFERENCE_BRIDGE_WITH_IP_NOT_EXISTS = -501; // No Conference Bridge with same IP is found.
+        public const int ERROR_NO_CONFERENCE_BRIDGES_TO_ASSIGN = -502; // No Available Conference Bridge to add new conference user
+        public const int ERROR_FAILED_CREATING_CONFERENCE = -503; // Failed Creating new conference
+        public const int ERROR_FAILED_ADDING_USER = -504;         // Failed adding a user to Contacts DB
+        public const int ERROR_FAILED_CREATE_USER = -505;         // Failed creating a new User in our DB
         /// <summary>
         /// Continues the -500 block at -506.
         /// </summary>
