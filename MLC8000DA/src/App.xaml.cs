@@ -23,7 +23,6 @@ namespace MLC8000DA
   using LordaFen;
   using LordaFen.MBInnerEvents;
   using MBLogger;
-  using Utilities;
   using MLC8000DA.Utilities;
 
   /// <summary>
