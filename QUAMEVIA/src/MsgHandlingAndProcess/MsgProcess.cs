@@ -262,8 +262,8 @@ namespace QUAMEVIA.MsgHandlingAndProcess
                         return;
                 }
 
-                Thread UiReadmsg = new Thread(AddTalkpath);
-                UiReadmsg.Start(gResource);
+                Thread addTalkpathThread = new Thread(AddTalkpath);
+                addTalkpathThread.Start(gResource);
             }
             else
             {
