@@ -13,7 +13,7 @@ namespace QUAMEVIA
     /// This class represents a single group
     /// </summary>
     [Serializable]
-    public class Group : INotifyPropertyChanged, IComparable<Group>
+    public class Group : INotifyPropertyChanged, IComparable<Group>, ISerializable
     {
         // Event that notifies when a property has changed.
         [field: NonSerialized]
@@ -171,6 +171,8 @@ namespace QUAMEVIA
             {
                 ResourceList = new MBObservableCollection<Resource>();
                 Name = (string)info.GetValue("Name", typeof(string));
+                Id = (uint)info.GetValue("Id", typeof(uint));
+                Priv = (byte)info.GetValue("Priv", typeof(byte));
                 List<resourceKey> resourceKeyList = (List<resourceKey>)(info.GetValue("Resources", typeof(List<resourceKey>)));
                 Resource r;
                 foreach (resourceKey rk in resourceKeyList)
@@ -197,6 +199,8 @@ namespace QUAMEVIA
             try
             {
                 info.AddValue("Name", Name);
+                info.AddValue("Id", Id);
+                info.AddValue("Priv", Priv);
                 List<resourceKey> resourceKeyList = new List<resourceKey>();
                 foreach (Resource r in ResourceList)
                 {
@@ -206,7 +210,7 @@ namespace QUAMEVIA
                    }
                    else
                    {
-                       resourceKeyList.Add(new resourceKey(r.Id, 0));
+                       resourceKeyList.Add(new resourceKey(r.Id, (byte)LogicalIndexValue.INVALID_LOGICAL_RADIO_INDEX));
                    }
                 }
                 info.AddValue("Resources", resourceKeyList);
