@@ -110,8 +110,8 @@ namespace QUAMEVIA
         #endregion Default Constructors
 
         /// <summary>
-        /// The Reset notification is raised from inside base.ClearItems, so handlers run while this
-        /// method still holds the writer lock.
+        /// The Reset notification is raised from inside base.ClearItems, so handlers on this thread
+        /// run while this method still holds the writer lock.
         /// </summary>
         protected override void ClearItems()
         {
@@ -236,15 +236,24 @@ namespace QUAMEVIA
                         // Handlers whose target is not a DispatcherObject, including static
                         // handlers with a null Target, run directly on the thread that changed the
                         // collection. Invoke is synchronous, so this thread waits for the
-                        // dispatcher thread to run the handler, with the writer lock still held by
-                        // the calling mutator.
+                        // dispatcher thread to run the handler; the calling mutator's writer lock
+                        // is let go meanwhile, so that thread can take the lock without waiting
+                        // on this one.
                         DispatcherObject dispatcherObject = handler.Target as DispatcherObject;
 
                         // If the subscriber is a DispatcherObject and different thread 
                         if (dispatcherObject != null && dispatcherObject.CheckAccess() == false)
                         {
                             // Invoke handler in the target dispatcher's thread 
-                            dispatcherObject.Dispatcher.Invoke(DispatcherPriority.DataBind, handler, this, e);
+                            LockCookie cookie = sync.ReleaseLock();
+                            try
+                            {
+                                dispatcherObject.Dispatcher.Invoke(DispatcherPriority.DataBind, handler, this, e);
+                            }
+                            finally
+                            {
+                                sync.RestoreLock(ref cookie);
+                            }
                         }
                         else // Execute handler as is 
                             handler(this, e);
